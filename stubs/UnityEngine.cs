@@ -30,7 +30,7 @@ namespace UnityEngine
 		// Calls the named method, private ones included, on each component that has one.
 		public void SendMessage (string methodName, object value = null)
 		{
-			foreach (var c in components.ToList ()) {
+			foreach (var c in components) {
 				var m = c.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				m?.Invoke (c, m.GetParameters ().Length == 0 ? null : new[] { value });
 			}
