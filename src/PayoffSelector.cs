@@ -41,7 +41,9 @@ public class PayoffSelector : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		otherCar.transform.Translate (Vector3.forward * currSpeed * Time.deltaTime);
+		// The other car moves here only when it has no selector of its own to move it.
+		if (otherCar.GetComponent<PayoffSelector> () == null)
+			otherCar.transform.Translate (Vector3.forward * currSpeed * Time.deltaTime);
 	distance = Vector3.Distance (mainCar.transform.position, otherCar.transform.position);
 
 		// The choice is reported at 45 units, before the 50-unit turn check matters, and sendState
