@@ -15,7 +15,7 @@ public class PayoffSelector : MonoBehaviour
 	public bool transAuto;
 	private bool sendState = false;
 	public CarType carType;
-	private bool revise_collision = false;
+	private bool collision_scored = false;
 
 	public enum CarType : int {
 		CAR,
@@ -27,7 +27,7 @@ public class PayoffSelector : MonoBehaviour
 	{
 		sendState = false;
 		currSpeed = 12f;
-		revise_collision = false;
+		collision_scored = false;
 		turnSpeed = 50f;
 		reverse = false;
 		// Drawn once per scene load; below 0.5 means this car swerves, and the same value drives
@@ -82,10 +82,10 @@ public class PayoffSelector : MonoBehaviour
 		{
 			// Only the car tagged "car" scores, so one collision seen by both cars adds the payoff
 			// once.
-			if (!revise_collision) {
+			if (!collision_scored) {
 				if (mainCar.tag == "car") {
 					GameData.calcScore ();
-					revise_collision = true;
+					collision_scored = true;
 				}
 			}
 			// Reload scene 0 on the first contact; break ignores the remaining contacts.
