@@ -17,8 +17,8 @@ public class UITextBehaviour : MonoBehaviour {
 
         // Picks which static score to show by the tag of mainCar; any tag other than "car" shows
         // car_1Score.
-        PayoffSelector pr = this.gameObject.GetComponent<PayoffSelector>();
-        if (pr.mainCar.tag == "car")
+        PayoffSelector selector = this.gameObject.GetComponent<PayoffSelector>();
+        if (selector.mainCar.tag == "car")
                     score.text = this.carName + ": " + GameData.carScore;
                     else score.text = this.carName + ": " + GameData.car_1Score;
         
