@@ -17,7 +17,7 @@ public class PayoffSelector : MonoBehaviour
 	public CarType carType;
 	private bool collision_scored = false;
 
-	public enum CarType : int {
+	public enum CarType {
 		CAR,
 		CAR1
 	}
