@@ -46,7 +46,7 @@ public class PayoffSelector : MonoBehaviour
 			otherCar.transform.Translate (Vector3.forward * currSpeed * Time.deltaTime);
 	distance = Vector3.Distance (mainCar.transform.position, otherCar.transform.position);
 
-		// The choice is reported at 45 units, before the 50-unit turn check matters, and sendState
+		// The choice is reported at 45 units, after the turn at 50 units, and sendState
 		// keeps it to one write per scene.
 		if (distance < 45f && !sendState) {
 			if(mainCar.tag == "car") {
